@@ -1,0 +1,10 @@
+using System;
+
+namespace Zalvotia.Ics.Warehouse.Resources.Dtos
+{
+    [Serializable]
+    public class CreateUpdateWarehouseResourceTypeDto
+    {
+        public string Name { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Zalvotia.Ics.Warehouse.Enums
+{
+    public enum AreaStatus
+    {
+        In,
+        Out
+    }
+}

@@ -1,0 +1,6 @@
+namespace Zalvotia.Ics.Warehouse.Localization
+{
+    public class WarehouseResource
+    {
+    }
+}
