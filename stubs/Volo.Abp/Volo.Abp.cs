@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using Volo.Abp.Application.Dtos;
+using Volo.Abp.Domain.Entities;
 using Volo.Abp.Localization;
 using Volo.Abp.Modularity;
 
@@ -159,6 +160,48 @@ namespace Volo.Abp.Authorization.Permissions
         public PermissionDefinition AddPermission(string name, LocalizableString displayName)
         {
             return AddChild(name, displayName);
+        }
+    }
+}
+
+namespace Volo.Abp.Domain.Entities
+{
+    public abstract class Entity<TKey>
+    {
+        public TKey Id { get; set; }
+    }
+}
+
+namespace Volo.Abp.Domain.Repositories
+{
+    public interface IRepository<TEntity, TKey> where TEntity : Entity<TKey>
+    {
+        Task<List<TEntity>> GetListAsync();
+
+        Task<TEntity> InsertAsync(TEntity entity);
+
+        Task DeleteAsync(TKey id);
+    }
+
+    public class MemoryRepository<TEntity, TKey> : IRepository<TEntity, TKey> where TEntity : Entity<TKey>
+    {
+        private readonly List<TEntity> _entities = new List<TEntity>();
+
+        public Task<List<TEntity>> GetListAsync()
+        {
+            return Task.FromResult(_entities.ToList());
+        }
+
+        public Task<TEntity> InsertAsync(TEntity entity)
+        {
+            _entities.Add(entity);
+            return Task.FromResult(entity);
+        }
+
+        public Task DeleteAsync(TKey id)
+        {
+            _entities.RemoveAll(e => e.Id.Equals(id));
+            return Task.CompletedTask;
         }
     }
 }
