@@ -2,12 +2,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Threading.Tasks;
-using Volo.Abp.Application.Dtos;
-using Volo.Abp.Domain.Entities;
 using Volo.Abp.Localization;
-using Volo.Abp.Modularity;
 
 namespace Volo.Abp.Modularity
 {
@@ -25,14 +21,14 @@ namespace Volo.Abp.Modularity
 
 namespace Volo.Abp.Application
 {
-    public class AbpDddApplicationContractsModule : AbpModule
+    public class AbpDddApplicationContractsModule : Modularity.AbpModule
     {
     }
 }
 
 namespace Volo.Abp.Authorization
 {
-    public class AbpAuthorizationModule : AbpModule
+    public class AbpAuthorizationModule : Modularity.AbpModule
     {
     }
 }
@@ -75,7 +71,7 @@ namespace Volo.Abp.Application.Services
     {
         Task<TGetOutputDto> GetAsync(TKey id);
 
-        Task<PagedResultDto<TGetOutputDto>> GetListAsync(TGetListInput input);
+        Task<Dtos.PagedResultDto<TGetOutputDto>> GetListAsync(TGetListInput input);
 
         Task<TGetOutputDto> CreateAsync(TCreateInput input);
 
@@ -91,7 +87,7 @@ namespace Volo.Abp.Reflection
     {
         public static string[] GetPublicConstantsRecursively(Type type)
         {
-            return type.GetFields(BindingFlags.Public | BindingFlags.Static)
+            return type.GetFields()
                 .Where(f => f.IsLiteral)
                 .Select(f => (string)f.GetValue(null))
                 .Concat(type.GetNestedTypes().SelectMany(GetPublicConstantsRecursively))
@@ -174,7 +170,7 @@ namespace Volo.Abp.Domain.Entities
 
 namespace Volo.Abp.Domain.Repositories
 {
-    public interface IRepository<TEntity, TKey> where TEntity : Entity<TKey>
+    public interface IRepository<TEntity, TKey> where TEntity : Entities.Entity<TKey>
     {
         Task<List<TEntity>> GetListAsync();
 
@@ -183,7 +179,7 @@ namespace Volo.Abp.Domain.Repositories
         Task DeleteAsync(TKey id);
     }
 
-    public class MemoryRepository<TEntity, TKey> : IRepository<TEntity, TKey> where TEntity : Entity<TKey>
+    public class MemoryRepository<TEntity, TKey> : IRepository<TEntity, TKey> where TEntity : Entities.Entity<TKey>
     {
         private readonly List<TEntity> _entities = new List<TEntity>();
 

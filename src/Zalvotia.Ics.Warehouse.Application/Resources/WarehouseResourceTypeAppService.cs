@@ -42,18 +42,11 @@ namespace Zalvotia.Ics.Warehouse.Resources
 
         public async Task<PagedResultDto<WarehouseResourceTypeDto>> GetListAsync(WarehouseResourceTypePagedAndSortedResultRequestDto input)
         {
-            var types = (await _repository.GetListAsync())
-                .Where(t => string.IsNullOrEmpty(input.Filter) || t.Name.Contains(input.Filter))
-                .ToList();
+            var types = (await _repository.GetListAsync()).Where(t => string.IsNullOrEmpty(input.Filter) || t.Name.Contains(input.Filter)).ToList();
             return new PagedResultDto<WarehouseResourceTypeDto>
             {
                 TotalCount = types.Count,
-                Items = types.AsQueryable()
-                    .OrderBy(string.IsNullOrEmpty(input.Sorting) ? "Name" : input.Sorting)
-                    .Skip(input.SkipCount)
-                    .Take(input.MaxResultCount)
-                    .Select(MapToDto)
-                    .ToList()
+                Items = types.AsQueryable().OrderBy(string.IsNullOrEmpty(input.Sorting) ? "Name" : input.Sorting).Skip(input.SkipCount).Take(input.MaxResultCount).Select(MapToDto).ToList()
             };
         }
 
