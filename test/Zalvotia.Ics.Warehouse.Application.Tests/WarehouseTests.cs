@@ -63,8 +63,10 @@ namespace Zalvotia.Ics.Warehouse
             record.OutTime = DateTime.Now.AddHours(-1);
             await service.RefreshStatuAsync();
             Assert.Equal(AreaStatus.Out, record.Status);
+            await service.CreateAsync(report);
             report.Imei = "2";
             await Assert.ThrowsAsync<InvalidOperationException>(() => service.CreateAsync(report));
+            Assert.Equal(2, (await records.GetListAsync()).Count);
         }
     }
 }
